@@ -12,7 +12,7 @@ namespace PELVEDEX.DataAcquisition.Client {
         #region Methods
 
         public static void LoadSettings() {
-            string pathToApp = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            string pathToApp = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
             if (!pathToApp.EndsWith(@"\")) {
                 pathToApp += @"\";
             }
@@ -35,7 +35,7 @@ namespace PELVEDEX.DataAcquisition.Client {
                 // Each key must already exist as an element in the loaded document, since
                 // SaveSettings never creates one.
                 settingsDoc.GetElementsByTagName(item)[0].InnerText = _UserSettings[item];
-                settingsDoc.Save(@"UserSettings.xml");
+                settingsDoc.Save(new Uri(settingsDoc.BaseURI).LocalPath);
             }
         }
         #endregion

@@ -1,0 +1,6 @@
+namespace PELVEDEX.DataAcquisition.Common.PersonalityInterface
+{
+    public interface IAcquisitionTrait
+    {
+    }
+}
