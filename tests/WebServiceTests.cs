@@ -5,7 +5,6 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.ServiceModel;
 using PELVEDEX.DataAcquisition.Client.DataAcquisitionWebService;
-using PELVEDEX.DataAcquisition.Stubs;
 using Xunit;
 
 public class WebServiceTests : IDisposable
