@@ -6,7 +6,7 @@ namespace PELVEDEX.DataAcquisition.Client {
 	using System.Xml;
 
     public class SettingManager {
-		private static System.Xml.XmlDocument settingsDoc = new XmlDocument();
+		private static XmlDocument settingsDoc = new XmlDocument();
         private static Dictionary<string, string> _UserSettings = new Dictionary<string, string>();
 
         #region Methods
@@ -18,10 +18,10 @@ namespace PELVEDEX.DataAcquisition.Client {
             }
             settingsDoc.Load(pathToApp + @"UserSettings.xml");
             _UserSettings.Clear();
-            if (settingsDoc.DocumentElement  != null) {
+            if (settingsDoc.DocumentElement != null) {
                 // Every child of the root must be an element; a comment node fails the XmlElement
                 // cast.
-                foreach (XmlElement InnerNode in settingsDoc.DocumentElement .ChildNodes) {
+                foreach (XmlElement InnerNode in settingsDoc.DocumentElement.ChildNodes) {
                     // Add throws on a repeated element name, so each setting must appear once
                     // under the root. Only the first level is read; each child's text becomes the
                     // value.
